@@ -58,7 +58,7 @@ public class Level
         rope.Joint = rope.gameObject.AddComponent<Rigidbody2D>();
         rope.Place = new GameObject("Hook");
         rope.Place.transform.position = new Vector3(2, 1, 0);
-        rope.speed = 1;
+        rope.speed = 1.5f;
         quitButton = Add<OnClickEvent>("Quit button");
         quitButton.OnMouseDownEvent.AddListener(quitButton.gameObject.AddComponent<Quit>().Quitgame);
         scene.ForEach(go => go.SendMessage("Awake"));

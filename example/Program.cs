@@ -30,7 +30,7 @@ Send(level.hover, "OnMouseExit");
 Send(level.textButton, "OnMouseDown");
 Send(level.textButton, "OnMouseDown");
 Send(level.hint, "OnMouseDown");
-for (int frame = 0; frame < 3; frame++)
+for (int frame = 0; frame < 2; frame++)
 {
     Send(level.rope, "Update");
     Debug.Log($"rope at {level.rope.Joint.position}");

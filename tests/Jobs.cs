@@ -96,8 +96,7 @@ public class Jobs
     public void RopeMovesBySpeedTowardItsHookAndStopsThere()
     {
         Send(level.rope, "Update");
-        Assert.Equal("(0.89, 0.45)", level.rope.Joint.position.ToString());
-        Send(level.rope, "Update");
+        Assert.Equal("(1.34, 0.67)", level.rope.Joint.position.ToString());
         Send(level.rope, "Update");
         Assert.Equal("(2.00, 1.00)", level.rope.Joint.position.ToString());
     }
