@@ -12,7 +12,7 @@ Input.mousePosition = new Vector3(460, 360, 0);
 Send(level.pin, "OnMouseDrag");
 Send(level.hingedPin, "OnMouseDrag");
 Send(level.pin, "OnMouseUpAsButton");
-Debug.Log($"pin at {level.pin.rb2D.position}, hinged pin speed {level.hingedPin.rb2D.velocity}");
+Debug.Log($"pin at {level.pin.rb2D.position}, hinged pin velocity {level.hingedPin.rb2D.velocity}");
 foreach (var zone in level.zones)
 {
     Send(zone, "OnTriggerEnter2D", level.body);
