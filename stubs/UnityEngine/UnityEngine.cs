@@ -81,9 +81,9 @@ public class Rigidbody2D : Component
 {
     public Vector2 position;
     public Vector2 velocity;
-    public float mass = 1;
 
-    public void AddForce(Vector2 force, ForceMode2D mode) => velocity = new Vector2(velocity.x + force.x / mass, velocity.y + force.y / mass);
+    // An impulse on a body of Unity's default mass, 1.
+    public void AddForce(Vector2 force, ForceMode2D mode) => velocity = new Vector2(velocity.x + force.x, velocity.y + force.y);
 }
 
 public class Camera : Component
@@ -140,7 +140,11 @@ public struct Vector2
 {
     public float x, y;
 
-    public Vector2(float x, float y) { this.x = x; this.y = y; }
+    public Vector2(float x, float y)
+    {
+        this.x = x;
+        this.y = y;
+    }
 
     public static implicit operator Vector2(Vector3 v) => new Vector2(v.x, v.y);
     public static implicit operator Vector3(Vector2 v) => new Vector3(v.x, v.y, 0);
@@ -151,7 +155,12 @@ public struct Vector3
 {
     public float x, y, z;
 
-    public Vector3(float x, float y, float z) { this.x = x; this.y = y; this.z = z; }
+    public Vector3(float x, float y, float z)
+    {
+        this.x = x;
+        this.y = y;
+        this.z = z;
+    }
 
     public static Vector3 operator -(Vector3 a, Vector3 b) => new Vector3(a.x - b.x, a.y - b.y, a.z - b.z);
     public static Vector3 operator *(Vector3 a, float d) => new Vector3(a.x * d, a.y * d, a.z * d);
