@@ -8,9 +8,9 @@ public class TriggerCount : MonoBehaviour
     {
         if (collision.GetComponent<Count>())
         {
-            if (once == true)
+            if (once)
             {
-                Debug.Log(this.gameObject.name);
+                Debug.Log(gameObject.name);
                 collision.GetComponent<Count>().Plus();
                 once = false;
             }
@@ -21,9 +21,9 @@ public class TriggerCount : MonoBehaviour
     {
         if (collision.GetComponent<Count>())
         {
-            if (once == false)
+            if (!once)
             {
-                Debug.Log(this.gameObject.name);
+                Debug.Log(gameObject.name);
                 collision.GetComponent<Count>().Minus();
                 once = true;
             }
